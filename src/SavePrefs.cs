@@ -3,7 +3,6 @@ using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using System.Runtime.CompilerServices;
-using SFB;
 
 public class SavePrefs : MonoBehaviour
 {

@@ -9,9 +9,9 @@ using System.Text;
 public class SaveFile : MonoBehaviour
 {
     public static string FTextName = "Config.Txt";
-    public static string OverWName = "C2SConfig.Txt";
+    public static string OverWName = "C2SConfig.txt";
     public static string FSUName = "SetUp.Txt";
-    public static string OverWSUName = "C2SetUp.Txt";
+    public static string OverWSUName = "C2Setup.txt";
     SavePrefs SGP;
     SavePrefsC SCP;
     string myJson = "[{\"NUM\":\"1\",\"TEXT\":\"HELLO\"},{\"NUM\":\"2\",\"TEXT\":\"BONJOUR\"},]";

@@ -18,11 +18,6 @@ public class ScocketTest : MonoBehaviour
     string IFS;
     string ID;
 
-    /*
-    サーバーURL用の変数をstaticで宣言します。
-    */
-    private const string host = "http://192.168.0.22/chat?";
-
     void Start()
     {
         TA.text = SocketIPS.IFD;
@@ -249,13 +244,12 @@ public class ScocketTest : MonoBehaviour
         var form = new WWWForm();
         System.Text.StringBuilder sb = new System.Text.StringBuilder();
    
-        // Uses the hard-coded host instead of the address the user entered, so this always sends
-        // the same fixed timer command to that one host.
-        sb.Append(host);
+        // Sends the fixed timer command to the address the user entered on ComCChk.
+        sb.Append(IFS);
         /* 
         クエリ文字列を付け加えます。
         */
-        sb.Append("text=コムタイマーテン");
+        sb.Append("コムタイマーテン");
         /* 
         空のフォームでPOSTリクエストを作成します。
         */

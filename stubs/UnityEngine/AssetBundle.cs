@@ -34,7 +34,7 @@ namespace UnityEngine
             {
                 return null;
             }
-            AssetBundle bundle = new AssetBundle { name = Path.GetFileName(path) };
+            AssetBundle bundle = new AssetBundle();
             using (ZipArchive zip = ZipFile.OpenRead(path))
             {
                 foreach (ZipArchiveEntry entry in zip.Entries)

@@ -26,7 +26,10 @@ public sealed class RobotStandIn : IDisposable
         process = Process.Start(start);
         process.OutputDataReceived += (sender, e) => { lock (received) { received.Append(e.Data).Append('\n'); } };
         process.BeginOutputReadLine();
-        Assert(Received("Listening"));
+        if (!Received("Listening"))
+        {
+            throw new InvalidOperationException("The robot stand-in did not start");
+        }
     }
 
     public static int FreePort()
@@ -64,14 +67,6 @@ public sealed class RobotStandIn : IDisposable
         lock (received)
         {
             return received.ToString();
-        }
-    }
-
-    static void Assert(bool started)
-    {
-        if (!started)
-        {
-            throw new InvalidOperationException("The robot stand-in did not start");
         }
     }
 

@@ -61,12 +61,15 @@ public sealed class RobotStandIn : IDisposable
         return false;
     }
 
+    // What the robot printed since the last check, taken off.
     public string Rest()
     {
         Thread.Sleep(200);
         lock (received)
         {
-            return received.ToString();
+            string rest = received.ToString();
+            received.Clear();
+            return rest;
         }
     }
 

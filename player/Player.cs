@@ -73,6 +73,10 @@ public static class Player
                 Console.WriteLine(o.name + "." + widget.name + " = " + Holds(widget).Replace("\n", "\\n"));
             }
         }
+        if (!string.IsNullOrEmpty(GUIUtility.systemCopyBuffer))
+        {
+            Console.WriteLine("Clipboard = " + GUIUtility.systemCopyBuffer.Replace("\n", "\\n"));
+        }
     }
 
     static string Holds(UnityEngine.Object widget)

@@ -36,9 +36,7 @@ public class SavePrefsC : MonoBehaviour
     }
 
     /// <summary>
-    /// Each page lists a slice of the same fields ALLDATP writes, in the same order. The exception
-    /// is page 1, which leaves out ALM4 and ALM5, so the pages are not a complete copy of the
-    /// payload.
+    /// Each page lists a slice of the same fields ALLDATP writes, in the same order.
     /// </summary>
     void TextEXD()
     {
@@ -55,6 +53,8 @@ public class SavePrefsC : MonoBehaviour
             TxtEX = TxtEX + OutPutText.ALM1+"\n";
             TxtEX = TxtEX + OutPutText.ALM2+"\n";
             TxtEX = TxtEX + OutPutText.ALM3+"\n";
+            TxtEX = TxtEX + OutPutText.ALM4+"\n";
+            TxtEX = TxtEX + OutPutText.ALM5+"\n";
             TxtEX = TxtEX + OutPutText.STSM+"\n";
             TxtEX = TxtEX + OutPutText.STLM+"\n";
             TxtEX = TxtEX + OutPutText.BTLM+"\n";

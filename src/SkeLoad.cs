@@ -7,8 +7,7 @@ public class SkeLoad : MonoBehaviour
     public Text TX;
     string SKAll;
     /// <summary>
-    /// Lists day, monthly and weekly alarms under headings. ALM4 and ALM5 appear here even though
-    /// page 1 of SavePrefsC does not show them.
+    /// Lists day, monthly and weekly alarms under headings.
     /// </summary>
     void Start()
     {

@@ -130,10 +130,10 @@ public class VVoxWeek : MonoBehaviour
     }
     /// <summary>
     /// Stores the slider value as text, which must be a whole number for the int.Parse on reload,
-    /// then returns to AlarmMenu.
+    /// then returns to DayMesDat.
     /// </summary>
     public void BuckButton(){
 		OutPutText.WEEKM = "WS1,"+SliW.value+","+dropdown.value+","+IFA.text;
-    	SceneManager.LoadScene("AlarmMenu");
+    	SceneManager.LoadScene("DayMesDat");
     }
 }

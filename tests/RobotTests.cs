@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -77,7 +78,12 @@ public class RobotTests : IClassFixture<RobotStandIn>
         Game.Do("click DCGPT", "set IF おはよう ロボット", "click SendChat");
         Assert.Equal("おはよう ロボット", Game.Text("TA"));
         Game.Do("click CopyBoard");
-        Assert.Equal("おはよう ロボット", GUIUtility.systemCopyBuffer);
+        TextWriter output = Console.Out;
+        StringWriter shown = new StringWriter();
+        Console.SetOut(shown);
+        Game.Do("show");
+        Console.SetOut(output);
+        Assert.Contains("Clipboard = おはよう ロボット", shown.ToString());
     }
 
     // With nothing listening, the network-error branch leaves the screen as it was.

@@ -169,8 +169,8 @@ public class SettingsTests
         Game.Do("click ButtonWEEKSet", "set SliW 3", "set IFA 水曜日です", "click ExitTxt");
         Assert.Equal("WS1,3,2,水曜日です", Game.Text("PA"));
         Game.Do("click BuckButton");
-        Assert.Equal("WS1,3,2,水曜日です", OutPutText.WEEKM);
-        Assert.Equal("AlarmMenu", Game.Scene);
+        Assert.Equal("DayMesDat", Game.Scene);
+        Assert.Equal("WS1,3,2,水曜日です", Game.Text("TD"));
     }
 
     [Fact]
@@ -191,6 +191,7 @@ public class SettingsTests
         Game.Do("click NxButton");
         Assert.Equal("SaveText2", Game.Scene);
         Assert.StartsWith("RAL,7,30\nROA,", Game.Text("TALL"));
+        Assert.Contains("\n" + OutPutText.ALM3 + "\n" + OutPutText.ALM4 + "\n" + OutPutText.ALM5 + "\nSTM,", Game.Text("TALL"));
         Game.Do("click PAGEMINE");
         Assert.Equal(5, SavePrefsC.PAGED);
         Assert.StartsWith("TK1,1,メッセージAです\n", Game.Text("TALL"));
@@ -294,7 +295,7 @@ public class SettingsTests
         string before = string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3]);
         Game.Do("click ALMenu", "click ButtonAL4Set", "click BKButton", "click ButtonSLESet", "click BuckBotton", "click BSKAlarmSet", "click BkMenu",
             "click ButtonWAlmASet", "click BuckButton", "click ButtonMvSK", "click ButtonSKCSet", "click BuckButton", "click ButtonWEEKSet", "click BuckButton",
-            "click ButtonBKSet", "click TMESSYS", "set Sli 18", "click TSetBT", "click ExitTxt", "click BkButton", "click BuckBT",
+            "click BKMenu", "click ButtonBKSet", "click TMESSYS", "set Sli 18", "click TSetBT", "click ExitTxt", "click BkButton", "click BuckBT",
             "click KIDOSYS", "click ButtonDSet", "click ExitTxt", "click BkButton", "click ButtonBKSet",
             "click MVBSYS", "click TK2MC", "click ButtonBack", "click MVOpenAIM", "click MoveRoleC", "click SetRole");
         string after = string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3]);

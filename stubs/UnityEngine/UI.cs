@@ -5,12 +5,14 @@ namespace UnityEngine.UI
 {
     public class Text : Object
     {
-        public string text { get; set; } = "";
+        string value = "";
+        public string text { get { return value; } set { this.value = value ?? ""; } }
     }
 
     public class InputField : Object
     {
-        public string text { get; set; } = "";
+        string value = "";
+        public string text { get { return value; } set { this.value = value ?? ""; } }
     }
 
     public class Button : Object

@@ -38,10 +38,9 @@ public class ALDScheSet: MonoBehaviour
         // アラームデータ、曜日アラームデータ
         if (ALNo == 1){
             // The record layout is "MSA,month,day,hour,minute,voice,message", e.g.
-            // "MSA,12,25,7,30,3,Meeting". Field 0 is only a tag and is never read. The whole
-            // record is split on commas, so only the message text before its first comma comes
-            // back.
-            DEVD = OutPutText.MSADat.Split(',');
+            // "MSA,12,25,7,30,3,Meeting". Field 0 is only a tag and is never read. The split stops
+            // at the message, so a comma inside it comes back too.
+            DEVD = OutPutText.MSADat.Split(',', 7);
 
             // int.Parse throws on a value such as "7.5", so the stored slider values must be whole
             // numbers.
@@ -55,7 +54,7 @@ public class ALDScheSet: MonoBehaviour
         }    
         // アラームデータ、曜日アラームデータ
         if (ALNo == 2){
-            DEVD = OutPutText.MSBDat.Split(',');
+            DEVD = OutPutText.MSBDat.Split(',', 7);
 
             SLA.value = (float)int.Parse(DEVD[1]);
             SLB.value = (float)int.Parse(DEVD[2]);
@@ -66,7 +65,7 @@ public class ALDScheSet: MonoBehaviour
         }    
         // アラームデータ、曜日アラームデータ
         if (ALNo == 3){
-            DEVD = OutPutText.MSCDat.Split(',');
+            DEVD = OutPutText.MSCDat.Split(',', 7);
 
             SLA.value = (float)int.Parse(DEVD[1]);
             SLB.value = (float)int.Parse(DEVD[2]);
@@ -77,7 +76,7 @@ public class ALDScheSet: MonoBehaviour
         }    
         // アラームデータ、曜日アラームデータ
         if (ALNo == 4){
-            DEVD = OutPutText.MSDDat.Split(',');
+            DEVD = OutPutText.MSDDat.Split(',', 7);
 
             SLA.value = (float)int.Parse(DEVD[1]);
             SLB.value = (float)int.Parse(DEVD[2]);
@@ -88,7 +87,7 @@ public class ALDScheSet: MonoBehaviour
         }    
         // アラームデータ、曜日アラームデータ
         if (ALNo == 5){
-            DEVD = OutPutText.MSEDat.Split(',');
+            DEVD = OutPutText.MSEDat.Split(',', 7);
 
             SLA.value = (float)int.Parse(DEVD[1]);
             SLB.value = (float)int.Parse(DEVD[2]);

@@ -31,8 +31,8 @@ public class AlSDat: MonoBehaviour
         if (ALNo == 1){
             // The record layout is "AL1,SliM,SliH,voice,message", so index 1 goes to SliM and
             // index 2 to SliH, e.g. "AL1,7,30,2,Wake up". The values must be whole numbers for
-            // int.Parse. Message text after a comma is lost on the split.
-            DEVD = OutPutText.ALM1.Split(',');
+            // int.Parse. The split stops at the message, so its commas stay.
+            DEVD = OutPutText.ALM1.Split(',', 5);
     
             // This must be set before DropSetP.Start reads it into the dropdown.
             DropSetP.DPP = int.Parse(DEVD[3]);
@@ -42,7 +42,7 @@ public class AlSDat: MonoBehaviour
         }
         // アラームデータ
         if (ALNo == 2){
-            DEVD = OutPutText.ALM2.Split(',');
+            DEVD = OutPutText.ALM2.Split(',', 5);
 
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];
@@ -51,7 +51,7 @@ public class AlSDat: MonoBehaviour
         }
         // アラームデータ
         if (ALNo == 3){
-            DEVD = OutPutText.ALM3.Split(',');
+            DEVD = OutPutText.ALM3.Split(',', 5);
 
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];
@@ -60,7 +60,7 @@ public class AlSDat: MonoBehaviour
         }
         // アラームデータ
         if (ALNo == 4){
-            DEVD = OutPutText.ALM4.Split(',');
+            DEVD = OutPutText.ALM4.Split(',', 5);
 
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];
@@ -69,7 +69,7 @@ public class AlSDat: MonoBehaviour
         }
         // アラームデータ
         if (ALNo == 5){
-            DEVD = OutPutText.ALM5.Split(',');
+            DEVD = OutPutText.ALM5.Split(',', 5);
 
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];

@@ -21,8 +21,8 @@ public class DChat : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // This is the server address prefix. The typed text is appended to it as is to form the
-        // request URL.
+        // This is the server address prefix. The typed text is escaped and appended to it to form
+        // the request URL.
         IFS = SocketIPS.IFD;
         IPT.text =IFS; 
     }
@@ -41,7 +41,7 @@ public class DChat : MonoBehaviour
 
        
     public void SendChat(){
-        StartCoroutine(GetText2(IFS +IF.text));
+        StartCoroutine(GetText2(IFS +System.Uri.EscapeDataString(IF.text)));
     }
 
 
@@ -69,8 +69,18 @@ public class DChat : MonoBehaviour
 
             BC=BE-BA;
            　  
-            TA.text = returnString.Substring(BA + 5, BC - 6);
-            RES = returnString.Substring(BA + 5, BC - 6);
+            // A reply without both markers in that order is shown as it came.
+            if(BA < 0 || BC < 6)
+            {
+                TA.text = returnString;
+                RES = returnString;
+            }
+            else
+            {
+                TA.text = returnString.Substring(BA + 5, BC - 6);
+                RES = returnString.Substring(BA + 5, BC - 6);
+            }
         }
+        www.Dispose();
     }    
 }

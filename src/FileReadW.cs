@@ -18,7 +18,7 @@ private string Advdt;
 /// </summary>
 private static string[] CONFLDT = new string[300];
 /// <summary>
-/// Holds at most 100 lines; a file with more than 100 newlines throws IndexOutOfRange in the copy
+/// Holds at most 100 lines; a file with more than 100 lines throws IndexOutOfRange in the copy
 /// loop.
 /// </summary>
 private static string[] CONFDT = new string[100];
@@ -50,8 +50,8 @@ public void READSideM()
             {
             Advdt = System.IO.File.ReadAllText(Urlbs);
             Debug.Log(Advdt); //デバッグ
-            // Counts newlines, so a last line with no trailing newline is never copied or parsed.
-            WFS = Advdt.Where(c => c == '\n').Count();
+            // Counts lines, so a last line with no trailing newline is copied and parsed too.
+            WFS = Advdt.Where(c => c == '\n').Count() + 1;
             CONFLDT = Advdt.Split('\n');
             Debug.Log(CONFLDT[1] + "/" + WFS);
 
@@ -74,8 +74,8 @@ public void READSideM()
     }
 
     /// <summary>
-    /// Reuses the same CONFDT buffer as READSideM, so slots this file leaves null keep the earlier
-    /// file's lines.
+    /// Empties the CONFDT buffer that READSideM filled, so no line of the earlier file is parsed
+    /// here.
     /// </summary>
     public void READSetupM()
     {
@@ -84,11 +84,12 @@ public void READSideM()
         int ai = ApPath.LastIndexOf(Path1); //パスの切る場所を取得
         BASEURL = ApPath.Substring( 0 , ai ); //BASEURLに切ったパスを格納
         Urlbs = BASEURL + "/Txt/C2Setup.txt"; //続きのパスを代入
+        CONFDT = new string[100];
 
         if(File.Exists(Urlbs) == true) //FWFパスが存在するかチェック
             {
             Advdt = System.IO.File.ReadAllText(Urlbs);
-            WFS = Advdt.Where(c => c == '\n').Count();
+            WFS = Advdt.Where(c => c == '\n').Count() + 1;
             CONFLDT = Advdt.Split('\n');
             Debug.Log(CONFLDT[1] + "/" + WFS);
 

@@ -22,7 +22,7 @@ public class OpenAIMS : MonoBehaviour
     TXC.text = OutPutText.OAiRole[2];
     TXD.text = OutPutText.OAiRole[3];
 
-            DEVD = OutPutText.OpenAIPass.Split(',');
+            DEVD = OutPutText.OpenAIPass.Split(',', 2);
             // Needs OpenAIPass in the form "APS,value"; when the APS line is missing, OpenAIPass
             // is null and Split throws.
             IFA.text = DEVD[1];

@@ -17,9 +17,8 @@ public class OpenAIRole : MonoBehaviour
     private void Start()
     { 
 
-            // Needs at least three fields; a comma inside the role text moves the rest of it into
-            // fields this code never shows.
-            DEVD = OutPutText.OAiRole[RNo].Split(',');
+            // Needs at least three fields; a comma inside the role text stays in the third.
+            DEVD = OutPutText.OAiRole[RNo].Split(',', 3);
             DropSetP.DPP = int.Parse(DEVD[1]);
             TXA.text = DEVD[2];
             IFA.text = DEVD[2];

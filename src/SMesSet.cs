@@ -22,7 +22,7 @@ public class SMesSet : MonoBehaviour
         if(SMCN == 1)
         {
             TXA.text = "タイマー";
-            DEVD = OutPutText.TMEM.Split(',');
+            DEVD = OutPutText.TMEM.Split(',', 3);
             // Throws when the line has fewer than three fields or a non-numeric second field.
             DropSetP.DPP = int.Parse(DEVD[1]);
             IPA.text = DEVD[2];
@@ -30,21 +30,21 @@ public class SMesSet : MonoBehaviour
         else if(SMCN == 2)
         {
             TXA.text = "バッテリー";
-            DEVD = OutPutText.BTLM.Split(',');
+            DEVD = OutPutText.BTLM.Split(',', 3);
             DropSetP.DPP = int.Parse(DEVD[1]);
             IPA.text = DEVD[2];
         }
         else if(SMCN == 3)
         {
             TXA.text = "メッセージA";
-            DEVD = OutPutText.TK1M.Split(',');
+            DEVD = OutPutText.TK1M.Split(',', 3);
             DropSetP.DPP = int.Parse(DEVD[1]);
             IPA.text = DEVD[2];
         }
         else if(SMCN == 4)
         {
             TXA.text = "メッセージB";
-            DEVD = OutPutText.TK2M.Split(',');
+            DEVD = OutPutText.TK2M.Split(',', 3);
             DropSetP.DPP = int.Parse(DEVD[1]);
             IPA.text = DEVD[2];
         }

@@ -209,6 +209,7 @@ public class ScocketTest : MonoBehaviour
             string s = System.Text.Encoding.UTF8.GetString(result);
             TA.text = s;
         }
+        www.Dispose();
     }
 
     /// <summary>
@@ -231,6 +232,7 @@ public class ScocketTest : MonoBehaviour
             string s = System.Text.Encoding.UTF8.GetString(result);
             TA.text = s;
         }
+        www.Dispose();
     }
 
     /*
@@ -279,5 +281,6 @@ public class ScocketTest : MonoBehaviour
         {
             Debug.Log("Response code: " + request.responseCode);
         }
+        request.Dispose();
     }
 }

@@ -35,9 +35,9 @@ public class SendFile : MonoBehaviour
         // request fails. A failed upload can only be retried after a reset.
         if (SendCK == false)
         {
-            // The whole multi-line payload goes into a single GET query string, so very long
-            // payloads are limited by the maximum URL length.
-            StartCoroutine(GetText2(IFS + "コムメモトーク/M," + SCP.SAVEALL));
+            // The whole multi-line payload goes escaped into a single GET query string, so very
+            // long payloads are limited by the maximum URL length.
+            StartCoroutine(GetText2(IFS + "コムメモトーク/M," + System.Uri.EscapeDataString(SCP.SAVEALL)));
             SendCK = true;
         }
 
@@ -48,7 +48,7 @@ public class SendFile : MonoBehaviour
     {
         if (SendCK == false)
         {
-            StartCoroutine(GetText2(IFS + "コムメモリ/M," + SGP.SAVEALL));
+            StartCoroutine(GetText2(IFS + "コムメモリ/M," + System.Uri.EscapeDataString(SGP.SAVEALL)));
             SendCK = true;
         }
 
@@ -109,6 +109,7 @@ public class SendFile : MonoBehaviour
             string s = System.Text.Encoding.UTF8.GetString(result);
             TA.text = s;
         }
+        www.Dispose();
     }
 
 

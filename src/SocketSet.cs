@@ -141,6 +141,7 @@ public class SocketSet : MonoBehaviour
             string s = System.Text.Encoding.UTF8.GetString(result);
             TA.text = s;
         }
+        www.Dispose();
     }
 
     IEnumerator GetText2(string SD)
@@ -161,6 +162,7 @@ public class SocketSet : MonoBehaviour
             string s = System.Text.Encoding.UTF8.GetString(result);
             TA.text = s;
         }
+        www.Dispose();
     }
 
     /*
@@ -209,5 +211,6 @@ public class SocketSet : MonoBehaviour
         {
             Debug.Log("Response code: " + request.responseCode);
         }
+        request.Dispose();
     }
 }

@@ -29,10 +29,10 @@ public class SysMenuSet : MonoBehaviour
     void Start()
     {
         // Expects text in the form "TAG,value". A stored value without a comma makes DEVD[1]
-        // throw, and any comma inside the key cuts the key off at that point.
-        DEVD = OutPutText.VoiceVoxPass.Split(',');
+        // throw; a comma inside the key stays in it.
+        DEVD = OutPutText.VoiceVoxPass.Split(',', 2);
         IFA.text = DEVD[1];
-        DEVD = OutPutText.OpenAIPass.Split(',');
+        DEVD = OutPutText.OpenAIPass.Split(',', 2);
         IFB.text = DEVD[1];
         // DaySet is read from index 1 to 4, and index 0 is not used here.
         SLA.value = OutPutText.DaySet[1];

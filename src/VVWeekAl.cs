@@ -40,10 +40,10 @@ public class VVWeekAl : MonoBehaviour
 	void Start()
 	{
 		// Record layout is tag,weekday,hour,minute,voice index,text. For example,
-		// "WSA,1,7,30,2,おはよう" is Monday 7:30. A non-numeric field makes int.Parse throw. Only the
-		// text before its first comma comes back.
+		// "WSA,1,7,30,2,おはよう" is Monday 7:30. A non-numeric field makes int.Parse throw. The
+		// text comes back whole, commas included.
 		if(ALNo == 1){
-			DEVD = OutPutText.WSADat.Split(',');
+			DEVD = OutPutText.WSADat.Split(',', 6);
 
 			// The voice index is handed to DropSetP.DPP, and dropdown.value is not set here.
 			DropSetP.DPP = int.Parse(DEVD[4]);
@@ -53,7 +53,7 @@ public class VVWeekAl : MonoBehaviour
 			SliM.value = int.Parse(DEVD[3]);
 		}
 		if(ALNo == 2){
-			DEVD = OutPutText.WSBDat.Split(',');
+			DEVD = OutPutText.WSBDat.Split(',', 6);
 
 			DropSetP.DPP = int.Parse(DEVD[4]);
 			IFA.text = DEVD[5];
@@ -62,7 +62,7 @@ public class VVWeekAl : MonoBehaviour
 			SliM.value = int.Parse(DEVD[3]);
 		}
 		if(ALNo == 3){
-			DEVD = OutPutText.WSCDat.Split(',');
+			DEVD = OutPutText.WSCDat.Split(',', 6);
 
 			DropSetP.DPP = int.Parse(DEVD[4]);
 			IFA.text = DEVD[5];

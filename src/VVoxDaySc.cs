@@ -101,7 +101,7 @@ public class VVoxDaySc :MonoBehaviour
 		}
     	// ScheduleMes[DNo] needs at least five comma-separated fields. Fewer throws
     	// IndexOutOfRangeException, and a non-number in fields 1–3 makes int.Parse throw.
-    	DEVD = OutPutText.ScheduleMes[DNo].Split(',');
+    	DEVD = OutPutText.ScheduleMes[DNo].Split(',', 5);
 
     	// This must run after AddOptions so the stored index falls within the new options.
     	dropdown.value = int.Parse(DEVD[3]);

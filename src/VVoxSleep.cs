@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// DNo 1 loads STSM and ticks TGA, and DNo 2 loads STLM and clears it. Layout is
-/// tag,hour,minute,voice index,text, and only the text before its first comma comes back.
+/// tag,hour,minute,voice index,text, and the text comes back whole, commas included.
 /// </summary>
 public class VVoxSleep : MonoBehaviour
 {
@@ -23,7 +23,7 @@ public class VVoxSleep : MonoBehaviour
     {
     	if(DNo == 1)
     	{
-    		DEVD = OutPutText.STSM.Split(',');
+    		DEVD = OutPutText.STSM.Split(',', 5);
     		DropSetP.DPP = int.Parse(DEVD[3]);
 			IFA.text = DEVD[4];
 			SliM.value = int.Parse(DEVD[1]);
@@ -32,7 +32,7 @@ public class VVoxSleep : MonoBehaviour
     	}
     	if(DNo == 2)
     	{
-    		DEVD = OutPutText.STLM.Split(',');
+    		DEVD = OutPutText.STLM.Split(',', 5);
     		DropSetP.DPP = int.Parse(DEVD[3]);
 			IFA.text = DEVD[4];
 			SliM.value = int.Parse(DEVD[1]);

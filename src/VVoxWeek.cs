@@ -99,9 +99,9 @@ public class VVoxWeek : MonoBehaviour
 		}
 
     	// WEEKM needs at least four fields. Fewer throws IndexOutOfRangeException, and a
-    	// non-number in field 1 or 2 makes int.Parse throw. Only the text before its first comma
-    	// comes back.
-    	DEVD = OutPutText.WEEKM.Split(',');
+    	// non-number in field 1 or 2 makes int.Parse throw. The text comes back whole, commas
+    	// included.
+    	DEVD = OutPutText.WEEKM.Split(',', 4);
 
     	// This must run after AddOptions so the stored index falls within the new options.
     	dropdown.value = int.Parse(DEVD[2]);

@@ -29,7 +29,7 @@ public class VoiceBufSet : MonoBehaviour
         IFC.text=OutPutText.OMP3Buff.ToString();
         TXVV.text=OutPutText.VoiceVoxPass.ToString();
         // VoiceVoxPass must hold "VVP,<value>"; without a comma DEVD[1] is out of range.
-        DEVD = OutPutText.VoiceVoxPass.Split(',');
+        DEVD = OutPutText.VoiceVoxPass.Split(',', 2);
         IFVV.text=DEVD[1].ToString();
         SLDA.value=OutPutText.Volume;
 

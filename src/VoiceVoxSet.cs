@@ -18,7 +18,7 @@ public class VoiceVoxSet : MonoBehaviour
     {
         // TimeExit entries read as "DAY,hour,voice,text": index 2 is the voice number and index 3
         // the message.
-        DEVD = OutPutText.TimeExit[LDN].Split(',');
+        DEVD = OutPutText.TimeExit[LDN].Split(',', 4);
         DropSetP.DPP=int.Parse(DEVD[2]);
         IFA.text=DEVD[3];
         Sli.value = LDN;

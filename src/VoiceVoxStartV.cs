@@ -40,27 +40,27 @@ public class VoiceVoxStartV : MonoBehaviour
         // StartMes entries read as "TM<n>,voice,text". LDN 0 or above 5 loads nothing and leaves
         // the fields as placed in the scene.
         if (LDN==1) {
-            DEVD = OutPutText.StartMes[1].Split(',');
+            DEVD = OutPutText.StartMes[1].Split(',', 3);
             DropSetP.DPP=int.Parse(DEVD[1]);
             IFA.text=DEVD[2];
         }
         if (LDN==2) {
-            DEVD = OutPutText.StartMes[2].Split(',');
+            DEVD = OutPutText.StartMes[2].Split(',', 3);
             DropSetP.DPP=int.Parse(DEVD[1]);
             IFA.text=DEVD[2];
         }
         if (LDN==3) {
-            DEVD = OutPutText.StartMes[3].Split(',');
+            DEVD = OutPutText.StartMes[3].Split(',', 3);
             DropSetP.DPP=int.Parse(DEVD[1]);
             IFA.text=DEVD[2];
         }
         if (LDN==4) {
-            DEVD = OutPutText.StartMes[4].Split(',');
+            DEVD = OutPutText.StartMes[4].Split(',', 3);
             DropSetP.DPP=int.Parse(DEVD[1]);
             IFA.text=DEVD[2];
         }
         if (LDN==5) {
-            DEVD = OutPutText.StartMes[5].Split(',');
+            DEVD = OutPutText.StartMes[5].Split(',', 3);
             DropSetP.DPP=int.Parse(DEVD[1]);
             IFA.text=DEVD[2];
         }

@@ -20,7 +20,7 @@ public class WetherMSet : MonoBehaviour
     void Start()
     {
         // WetherPass holds "OWS,<key>"; only the part after the first comma goes into the field.
-        DEVD = OutPutText.WetherPass.Split(',');
+        DEVD = OutPutText.WetherPass.Split(',', 2);
         IFA.text=DEVD[1];
         IFB.text=OutPutText.WetCity[1];
         IFC.text=OutPutText.WetCity[2];

@@ -17,23 +17,23 @@ public class WifiMeMC : MonoBehaviour
         // nothing, and the setters write nothing.
         if (WNo==1)
         {
-            // Entries are "tag,value" and only DEVD[1] is read, so a name saved as "a,b" reloads
-            // as "a".
-            DEVD = OutPutText.WiFiSet[1].Split(',');
+            // Entries are "tag,value" and only DEVD[1] is read; a name saved as "a,b" reloads
+            // whole.
+            DEVD = OutPutText.WiFiSet[1].Split(',', 2);
             IFA.text=DEVD[1];
             TXA.text=DEVD[1];
 
-            DEVD = OutPutText.WiFiSet[2].Split(',');
+            DEVD = OutPutText.WiFiSet[2].Split(',', 2);
             IFB.text=DEVD[1];
             TXB.text=DEVD[1];
         }
         if (WNo==2)
         {
-            DEVD = OutPutText.WiFiSet[3].Split(',');
+            DEVD = OutPutText.WiFiSet[3].Split(',', 2);
             IFA.text=DEVD[1];
             TXA.text=DEVD[1];
 
-            DEVD = OutPutText.WiFiSet[4].Split(',');
+            DEVD = OutPutText.WiFiSet[4].Split(',', 2);
             IFB.text=DEVD[1];
             TXB.text=DEVD[1];
         }

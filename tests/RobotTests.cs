@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -60,9 +62,8 @@ public class RobotTests : IClassFixture<RobotStandIn>
         Game.Do("click DWRITE2");
         Assert.Equal("DTextSave2", Game.Scene);
         Assert.StartsWith("RAL,7,30\n", Game.Text("TALL"));
-        // The URL loses the texts' last newline, as System.Uri trims a URL's ends.
-        string config = GameObject.Find("Canvas").GetComponent<SavePrefsC>().SAVEALL.TrimEnd('\n');
-        string setup = GameObject.Find("Canvas").GetComponent<SavePrefs>().SAVEALL.TrimEnd('\n');
+        string config = GameObject.Find("Canvas").GetComponent<SavePrefsC>().SAVEALL;
+        string setup = GameObject.Find("Canvas").GetComponent<SavePrefs>().SAVEALL;
         Game.Do("click GetMeMoryTalk");
         Assert.True(robot.Received("コムメモトーク/M," + config + "\n"));
         Game.Do("click GetMeMoryTalk", "click GetMeMory");
@@ -84,6 +85,16 @@ public class RobotTests : IClassFixture<RobotStandIn>
         Game.Do("show");
         Console.SetOut(output);
         Assert.Contains("Clipboard = おはよう ロボット", shown.ToString());
+
+        // A reply without the body markers is shown as it came.
+        HttpListener plain = new HttpListener();
+        string address = "127.0.0.1:" + RobotStandIn.FreePort();
+        plain.Prefixes.Add("http://" + address + "/");
+        plain.Start();
+        plain.GetContextAsync().ContinueWith(t => { t.Result.Response.OutputStream.Write(Encoding.UTF8.GetBytes("busy")); t.Result.Response.Close(); });
+        Game.Do("click ComCMenu", "set IF " + address, "click IPSET", "click DCGPT", "set IF こんにちは", "click SendChat");
+        plain.Close();
+        Assert.Equal("busy", Game.Text("TA"));
     }
 
     // With nothing listening, the network-error branch leaves the screen as it was.

@@ -277,28 +277,40 @@ public class SettingsTests
         Assert.Equal("Main", Game.Scene);
     }
 
-    // FileReadW keeps only lines that end in a newline and are 3 characters or longer, and a later
-    // line of the same key wins.
+    // FileReadW keeps the lines 3 characters or longer, the last one too when no newline ends it,
+    // and a later line of the same key wins. The setup file's blank line reads as nothing, not as
+    // the config line in its place.
     [Fact]
     public void ConfigKeysAreWholeFieldsAndTheLastOneWins()
     {
-        File.WriteAllText(Game.Root + "/Txt/C2SConfig.txt", "AL1,1,1,1,first\nAL10,2,2,2,other\n\nAL1,3,3,3,second\nTK1,1,unended");
+        File.WriteAllText(Game.Root + "/Txt/C2SConfig.txt", "AL1,1,1,1,first\nAL10,2,2,2,other\n\nWSC,5,18,0,4,x\nAL1,3,3,3,second\nTK1,1,unended");
+        File.WriteAllText(Game.Root + "/Txt/C2Setup.txt", "ALC,2\nWSC,1\nVol,90\n\n");
         UnityEngine.SceneManagement.SceneManager.LoadScene("Load");
         Assert.Equal("AL1,3,3,3,second", OutPutText.ALM1);
-        Assert.Equal("TK1,1,メッセージAです", OutPutText.TK1M);
+        Assert.Equal("TK1,1,unended", OutPutText.TK1M);
+        Assert.Equal(90, OutPutText.Volume);
+        Assert.Equal(1, OutPutText.WEATHER);
     }
 
-    // Every editor, opened and stored unchanged, writes back the record it loaded.
+    // Every editor, opened and stored unchanged, writes back the record it loaded, commas in its
+    // text included.
     [Fact]
     public void EditorsStoreTheRecordTheyLoaded()
     {
-        string before = string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3]);
+        File.AppendAllText(Game.Root + "/Txt/C2SConfig.txt", "AL4,18,30,4,夕ご飯です,早めにね\nMSB,1,1,9,0,2,初詣,神社へ\nWSA,1,7,30,2,月曜日,朝です\n"
+            + "DS3,2,14,1,バレンタイン,チョコ\nSTL,6,30,1,おはよう,朝だよ\nWS1,1,2,今週,来週\nDAY,18,4,18時,です\nTM4,4,遅くまで,お疲れさま\nTK2,2,B,です\nROC,3,先生,物知り\n");
+        File.AppendAllText(Game.Root + "/Txt/C2Setup.txt", "WFI,home,2\nWFP,pass,word\n");
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Load");
+        UnityEngine.SceneManagement.SceneManager.Frame();
+        string before = string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3], OutPutText.WiFiSet[1], OutPutText.WiFiSet[2]);
+        Assert.EndsWith("ROC,3,先生,物知り\nWFI,home,2\nWFP,pass,word", before);
         Game.Do("click ALMenu", "click ButtonAL4Set", "click BKButton", "click ButtonSLESet", "click BuckBotton", "click BSKAlarmSet", "click BkMenu",
             "click ButtonWAlmASet", "click BuckButton", "click ButtonMvSK", "click ButtonSKCSet", "click BuckButton", "click ButtonWEEKSet", "click BuckButton",
             "click BKMenu", "click ButtonBKSet", "click TMESSYS", "set Sli 18", "click TSetBT", "click ExitTxt", "click BkButton", "click BuckBT",
             "click KIDOSYS", "click ButtonDSet", "click ExitTxt", "click BkButton", "click ButtonBKSet",
-            "click MVBSYS", "click TK2MC", "click ButtonBack", "click MVOpenAIM", "click MoveRoleC", "click SetRole");
-        string after = string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3]);
+            "click MVBSYS", "click TK2MC", "click ButtonBack", "click MVOpenAIM", "click MoveRoleC", "click SetRole",
+            "click MoveBack", "click MoveBack", "click WAPSMenu", "click MVWIFIMA", "click IDSet", "click PassSet");
+        string after = string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3], OutPutText.WiFiSet[1], OutPutText.WiFiSet[2]);
         Assert.Equal(before, after);
     }
 

@@ -89,5 +89,10 @@ namespace UnityEngine.Networking
             }
             return this;
         }
+
+        public void Dispose()
+        {
+            message.Dispose();
+        }
     }
 }

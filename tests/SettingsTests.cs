@@ -302,7 +302,8 @@ public class SettingsTests
         File.AppendAllText(Game.Root + "/Txt/C2Setup.txt", "WFI,home,2\nWFP,pass,word\n");
         UnityEngine.SceneManagement.SceneManager.LoadScene("Load");
         UnityEngine.SceneManagement.SceneManager.Frame();
-        string before = string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3], OutPutText.WiFiSet[1], OutPutText.WiFiSet[2]);
+        System.Func<string> records = () => string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3], OutPutText.WiFiSet[1], OutPutText.WiFiSet[2]);
+        string before = records();
         Assert.EndsWith("ROC,3,先生,物知り\nWFI,home,2\nWFP,pass,word", before);
         Game.Do("click ALMenu", "click ButtonAL4Set", "click BKButton", "click ButtonSLESet", "click BuckBotton", "click BSKAlarmSet", "click BkMenu",
             "click ButtonWAlmASet", "click BuckButton", "click ButtonMvSK", "click ButtonSKCSet", "click BuckButton", "click ButtonWEEKSet", "click BuckButton",
@@ -310,7 +311,7 @@ public class SettingsTests
             "click KIDOSYS", "click ButtonDSet", "click ExitTxt", "click BkButton", "click ButtonBKSet",
             "click MVBSYS", "click TK2MC", "click ButtonBack", "click MVOpenAIM", "click MoveRoleC", "click SetRole",
             "click MoveBack", "click MoveBack", "click WAPSMenu", "click MVWIFIMA", "click IDSet", "click PassSet");
-        string after = string.Join("\n", OutPutText.ALM4, OutPutText.STLM, OutPutText.MSBDat, OutPutText.WSADat, OutPutText.ScheduleMes[3], OutPutText.WEEKM, OutPutText.TimeExit[18], OutPutText.StartMes[4], OutPutText.TK2M, OutPutText.OAiRole[3], OutPutText.WiFiSet[1], OutPutText.WiFiSet[2]);
+        string after = records();
         Assert.Equal(before, after);
     }
 

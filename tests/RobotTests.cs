@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 19 to 23: the screens that send commands, settings and chat text to the robot.
+/// The screens that send commands, settings and chat text to the robot.
 /// </summary>
 public class RobotTests : IClassFixture<RobotStandIn>
 {

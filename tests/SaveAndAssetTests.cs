@@ -6,8 +6,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Jobs 13, 24, 25 and 26: saving the settings files, asset bundles, the input validators and the
-/// dropdown sample.
+/// Saving the settings files, asset bundles, the input validators and the dropdown sample.
 /// </summary>
 public class SaveAndAssetTests
 {

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 12 and 14 to 18: the screens that show and edit the settings that the Txt files hold.
+/// The screens that show and edit the settings that the Txt files hold.
 /// </summary>
 public class SettingsTests
 {

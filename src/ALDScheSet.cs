@@ -44,10 +44,10 @@ public class ALDScheSet: MonoBehaviour
 
             // int.Parse throws on a value such as "7.5", so the stored slider values must be whole
             // numbers.
-            SLA.value = (float)int.Parse(DEVD[1]);
-            SLB.value = (float)int.Parse(DEVD[2]);
-            SLC.value = (float)int.Parse(DEVD[3]);
-            SLD.value = (float)int.Parse(DEVD[4]);
+            SLA.value = int.Parse(DEVD[1]);
+            SLB.value = int.Parse(DEVD[2]);
+            SLC.value = int.Parse(DEVD[3]);
+            SLD.value = int.Parse(DEVD[4]);
             // This must run before DropSetP.Start, which copies DPP into the voice dropdown.
             DropSetP.DPP = int.Parse(DEVD[5]);
             IFA.text    = DEVD[6];
@@ -56,10 +56,10 @@ public class ALDScheSet: MonoBehaviour
         if (ALNo == 2){
             DEVD = OutPutText.MSBDat.Split(',', 7);
 
-            SLA.value = (float)int.Parse(DEVD[1]);
-            SLB.value = (float)int.Parse(DEVD[2]);
-            SLC.value = (float)int.Parse(DEVD[3]);
-            SLD.value = (float)int.Parse(DEVD[4]);
+            SLA.value = int.Parse(DEVD[1]);
+            SLB.value = int.Parse(DEVD[2]);
+            SLC.value = int.Parse(DEVD[3]);
+            SLD.value = int.Parse(DEVD[4]);
             DropSetP.DPP = int.Parse(DEVD[5]);
             IFA.text    = DEVD[6];
         }    
@@ -67,10 +67,10 @@ public class ALDScheSet: MonoBehaviour
         if (ALNo == 3){
             DEVD = OutPutText.MSCDat.Split(',', 7);
 
-            SLA.value = (float)int.Parse(DEVD[1]);
-            SLB.value = (float)int.Parse(DEVD[2]);
-            SLC.value = (float)int.Parse(DEVD[3]);
-            SLD.value = (float)int.Parse(DEVD[4]);
+            SLA.value = int.Parse(DEVD[1]);
+            SLB.value = int.Parse(DEVD[2]);
+            SLC.value = int.Parse(DEVD[3]);
+            SLD.value = int.Parse(DEVD[4]);
             DropSetP.DPP = int.Parse(DEVD[5]);
             IFA.text    = DEVD[6];
         }    
@@ -78,10 +78,10 @@ public class ALDScheSet: MonoBehaviour
         if (ALNo == 4){
             DEVD = OutPutText.MSDDat.Split(',', 7);
 
-            SLA.value = (float)int.Parse(DEVD[1]);
-            SLB.value = (float)int.Parse(DEVD[2]);
-            SLC.value = (float)int.Parse(DEVD[3]);
-            SLD.value = (float)int.Parse(DEVD[4]);
+            SLA.value = int.Parse(DEVD[1]);
+            SLB.value = int.Parse(DEVD[2]);
+            SLC.value = int.Parse(DEVD[3]);
+            SLD.value = int.Parse(DEVD[4]);
             DropSetP.DPP = int.Parse(DEVD[5]);
             IFA.text    = DEVD[6];
         }    
@@ -89,10 +89,10 @@ public class ALDScheSet: MonoBehaviour
         if (ALNo == 5){
             DEVD = OutPutText.MSEDat.Split(',', 7);
 
-            SLA.value = (float)int.Parse(DEVD[1]);
-            SLB.value = (float)int.Parse(DEVD[2]);
-            SLC.value = (float)int.Parse(DEVD[3]);
-            SLD.value = (float)int.Parse(DEVD[4]);
+            SLA.value = int.Parse(DEVD[1]);
+            SLB.value = int.Parse(DEVD[2]);
+            SLC.value = int.Parse(DEVD[3]);
+            SLD.value = int.Parse(DEVD[4]);
             DropSetP.DPP = int.Parse(DEVD[5]);
             IFA.text    = DEVD[6];
         }    

@@ -37,8 +37,8 @@ public class AlSDat: MonoBehaviour
             // This must be set before DropSetP.Start reads it into the dropdown.
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];
-            SliH.value = (float)int.Parse(DEVD[2]);
-            SliM.value = (float)int.Parse(DEVD[1]);
+            SliH.value = int.Parse(DEVD[2]);
+            SliM.value = int.Parse(DEVD[1]);
         }
         // アラームデータ
         if (ALNo == 2){
@@ -46,8 +46,8 @@ public class AlSDat: MonoBehaviour
 
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];
-            SliH.value = (float)int.Parse(DEVD[2]);
-            SliM.value = (float)int.Parse(DEVD[1]);
+            SliH.value = int.Parse(DEVD[2]);
+            SliM.value = int.Parse(DEVD[1]);
         }
         // アラームデータ
         if (ALNo == 3){
@@ -55,8 +55,8 @@ public class AlSDat: MonoBehaviour
 
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];
-            SliH.value = (float)int.Parse(DEVD[2]);
-            SliM.value = (float)int.Parse(DEVD[1]);
+            SliH.value = int.Parse(DEVD[2]);
+            SliM.value = int.Parse(DEVD[1]);
         }
         // アラームデータ
         if (ALNo == 4){
@@ -64,8 +64,8 @@ public class AlSDat: MonoBehaviour
 
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];
-            SliH.value = (float)int.Parse(DEVD[2]);
-            SliM.value = (float)int.Parse(DEVD[1]);
+            SliH.value = int.Parse(DEVD[2]);
+            SliM.value = int.Parse(DEVD[1]);
         }
         // アラームデータ
         if (ALNo == 5){
@@ -73,8 +73,8 @@ public class AlSDat: MonoBehaviour
 
             DropSetP.DPP = int.Parse(DEVD[3]);
             IFA.text    = DEVD[4];
-            SliH.value = (float)int.Parse(DEVD[2]);
-            SliM.value = (float)int.Parse(DEVD[1]);
+            SliH.value = int.Parse(DEVD[2]);
+            SliM.value = int.Parse(DEVD[1]);
         }
 
         SNo.text = ALNo.ToString();

@@ -27,10 +27,10 @@ public class VoiceBufSet : MonoBehaviour
         IFA.text=OutPutText.VVoxBuff.ToString();
         IFB.text=OutPutText.ALMP3Buff.ToString();
         IFC.text=OutPutText.OMP3Buff.ToString();
-        TXVV.text=OutPutText.VoiceVoxPass.ToString();
+        TXVV.text=OutPutText.VoiceVoxPass;
         // VoiceVoxPass must hold "VVP,<value>"; without a comma DEVD[1] is out of range.
         DEVD = OutPutText.VoiceVoxPass.Split(',', 2);
-        IFVV.text=DEVD[1].ToString();
+        IFVV.text=DEVD[1];
         SLDA.value=OutPutText.Volume;
 
         // Only 2 turns the toggle on; any other stored value shows it off.

@@ -14,7 +14,7 @@ public class SaveFile : MonoBehaviour
     public static string OverWSUName = "C2Setup.txt";
     SavePrefs SGP;
     SavePrefsC SCP;
-    string myJson = "[{\"NUM\":\"1\",\"TEXT\":\"HELLO\"},{\"NUM\":\"2\",\"TEXT\":\"BONJOUR\"},]";
+    string myText = "[{\"NUM\":\"1\",\"TEXT\":\"HELLO\"},{\"NUM\":\"2\",\"TEXT\":\"BONJOUR\"},]";
     string UTAS;
     string Urlbs;
     public static string LoadFDat;
@@ -34,26 +34,26 @@ public class SaveFile : MonoBehaviour
     {
     }
 
-    public void SaveToFText(string json){
+    public void SaveToFText(string text){
         string path = GetPath(); // 文字列が返ってくるメソッドなので受けとる
         // WriteAllText replaces any existing file completely. Encoding.UTF8 makes it write a byte
         // order mark at the start.
-        File.WriteAllText(path + FTextName, json, Encoding.UTF8);
+        File.WriteAllText(path + FTextName, text, Encoding.UTF8);
     }
 
-    public void SaveSUText(string json){
+    public void SaveSUText(string text){
         string path = GetPath(); // 文字列が返ってくるメソッドなので受けとる
-        File.WriteAllText(path + FSUName, json, Encoding.UTF8);
+        File.WriteAllText(path + FSUName, text, Encoding.UTF8);
     }
 
-    public void OverWFText(string json){
+    public void OverWFText(string text){
         string path = GetPath(); // 文字列が返ってくるメソッドなので受けとる
-        File.WriteAllText(path + OverWName, json, Encoding.UTF8);
+        File.WriteAllText(path + OverWName, text, Encoding.UTF8);
     }
 
-    public void OverWSUText(string json){
+    public void OverWSUText(string text){
         string path = GetPath(); // 文字列が返ってくるメソッドなので受けとる
-        File.WriteAllText(path + OverWSUName, json, Encoding.UTF8);
+        File.WriteAllText(path + OverWSUName, text, Encoding.UTF8);
     }
 
     /// <summary>
@@ -82,13 +82,13 @@ public class SaveFile : MonoBehaviour
             // LoadFDat briefly holds the data to save and is then overwritten with the status
             // text. Any code reading it afterwards gets the message, not the saved content.
             LoadFDat = SCP.SAVEALL;
-            myJson = LoadFDat;
+            myText = LoadFDat;
             if(Application.platform == RuntimePlatform.WindowsEditor){
-                SaveToFText(myJson);
+                SaveToFText(myText);
                 LoadFDat="書き込みました";
             }
             else if(Application.platform == RuntimePlatform.WindowsPlayer){
-                SaveToFText(myJson);
+                SaveToFText(myText);
                 LoadFDat="書き込みました";
             }
             else{
@@ -99,13 +99,13 @@ public class SaveFile : MonoBehaviour
         }
         else{
             LoadFDat = SCP.SAVEALL;
-            myJson = LoadFDat;
+            myText = LoadFDat;
             if(Application.platform == RuntimePlatform.WindowsEditor){
-                SaveToFText(myJson);
+                SaveToFText(myText);
                 LoadFDat="書き込みました";
             }
             else if(Application.platform == RuntimePlatform.WindowsPlayer){
-                SaveToFText(myJson);
+                SaveToFText(myText);
                 LoadFDat="書き込みました";
             }
             else{
@@ -121,13 +121,13 @@ public class SaveFile : MonoBehaviour
         if(File.Exists(Urlbs))
         {
             LoadFDat = SCP.SAVEALL;
-             myJson = LoadFDat;
+             myText = LoadFDat;
             if(Application.platform == RuntimePlatform.WindowsEditor){
-                OverWFText(myJson);
+                OverWFText(myText);
                 LoadFDat="書き込みました";
             }
             else if(Application.platform == RuntimePlatform.WindowsPlayer){
-                OverWFText(myJson);
+                OverWFText(myText);
                 LoadFDat="書き込みました";
             }
             else{
@@ -136,13 +136,13 @@ public class SaveFile : MonoBehaviour
         }
         else{
             LoadFDat = SCP.SAVEALL;
-            myJson = LoadFDat;
+            myText = LoadFDat;
             if(Application.platform == RuntimePlatform.WindowsEditor){
-                OverWFText(myJson);
+                OverWFText(myText);
                 LoadFDat="書き込みました";
             }
             else if(Application.platform == RuntimePlatform.WindowsPlayer){
-                OverWFText(myJson);
+                OverWFText(myText);
                 LoadFDat="書き込みました";
             }
             else{
@@ -162,13 +162,13 @@ public class SaveFile : MonoBehaviour
         if(File.Exists(Urlbs))
         {
             LoadFDat = SGP.SAVEALL;
-            myJson = LoadFDat;
+            myText = LoadFDat;
             if(Application.platform == RuntimePlatform.WindowsEditor){
-                SaveSUText(myJson);
+                SaveSUText(myText);
                 LoadFDat="書き込みました";
             }
             else if(Application.platform == RuntimePlatform.WindowsPlayer){
-                SaveSUText(myJson);
+                SaveSUText(myText);
                 LoadFDat="書き込みました";
             }
             else{
@@ -177,13 +177,13 @@ public class SaveFile : MonoBehaviour
         }
         else{
             LoadFDat = SGP.SAVEALL;
-            myJson = LoadFDat;
+            myText = LoadFDat;
             if(Application.platform == RuntimePlatform.WindowsEditor){
-                SaveSUText(myJson);
+                SaveSUText(myText);
                 LoadFDat="書き込みました";
             }
             else if(Application.platform == RuntimePlatform.WindowsPlayer){
-                SaveSUText(myJson);
+                SaveSUText(myText);
                 LoadFDat="書き込みました";
             }
             else{
@@ -199,13 +199,13 @@ public class SaveFile : MonoBehaviour
         if(File.Exists(Urlbs))
         {
             LoadFDat = SGP.SAVEALL;
-             myJson = LoadFDat;
+             myText = LoadFDat;
             if(Application.platform == RuntimePlatform.WindowsEditor){
-                OverWSUText(myJson);
+                OverWSUText(myText);
                 LoadFDat="書き込みました";
             }
             else if(Application.platform == RuntimePlatform.WindowsPlayer){
-                OverWSUText(myJson);
+                OverWSUText(myText);
                 LoadFDat="書き込みました";
             }
             else{
@@ -214,13 +214,13 @@ public class SaveFile : MonoBehaviour
         }
         else{
             LoadFDat = SGP.SAVEALL;
-            myJson = LoadFDat;
+            myText = LoadFDat;
             if(Application.platform == RuntimePlatform.WindowsEditor){
-                OverWSUText(myJson);
+                OverWSUText(myText);
                 LoadFDat="書き込みました";
             }
             else if(Application.platform == RuntimePlatform.WindowsPlayer){
-                OverWSUText(myJson);
+                OverWSUText(myText);
                 LoadFDat="書き込みました";
             }
             else{
